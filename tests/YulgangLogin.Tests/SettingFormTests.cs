@@ -1,0 +1,218 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace YulgangLogin.Tests
+{
+    // Under the test host, Application.StartupPath is the host's folder, so the game folder that
+    // the form opens is laid there for the tests, with the helper that stubs/build.sh built.
+    public class GameFolder : IDisposable
+    {
+        public GameFolder()
+        {
+            Directory.CreateDirectory(SettingFormTests.Client);
+            var built = Path.Combine(Path.GetDirectoryName(typeof(GameFolder).Assembly.Location), "Client", "Yulgang_LowCPU.exe");
+            File.Copy(built, Path.Combine(SettingFormTests.Client, "Yulgang_LowCPU.exe"), true);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(SettingFormTests.Client, true);
+        }
+    }
+
+    public class SettingFormTests : IClassFixture<GameFolder>
+    {
+        internal static readonly string Client = Path.Combine(Application.StartupPath, "Client");
+        static readonly string Option = Path.Combine(Client, "YBopt.cfg");
+
+        static byte[] WriteOption(byte index)
+        {
+            var bytes = Enumerable.Range(0, 32).Select(i => (byte)(0xA0 + i)).ToArray();
+            bytes[0x0E] = index;
+            File.WriteAllBytes(Option, bytes);
+            return bytes;
+        }
+
+        static SettingForm Open(byte index)
+        {
+            WriteOption(index);
+            var form = new SettingForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        static void KillHelpers()
+        {
+            foreach (var p in Process.GetProcessesByName("Yulgang_LowCPU"))
+            {
+                p.Kill();
+                p.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void OpenSelectsTheSavedResolutionWithStartEnabled()
+        {
+            KillHelpers();
+            foreach (byte index in new byte[] { 0, 11 })
+            {
+                using (var form = Open(index))
+                {
+                    Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
+                    Assert.NotNull(form.BackgroundImage);
+                    var resolution = Find<ComboBox>(form, "cbx_Resolution");
+                    Assert.Equal(12, resolution.Items.Count);
+                    Assert.Equal(index, resolution.SelectedIndex);
+                    Assert.True(Find<Button>(form, "btn_Start").Enabled);
+                    Assert.True(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
+                    Assert.False(Find<Button>(form, "btn_Stop").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void OpenRejectsAnIndexPastTheList()
+        {
+            WriteOption(12);
+            Assert.Throws<ArgumentOutOfRangeException>(() => new SettingForm());
+        }
+
+        [Fact]
+        public void SaveWritesTheChosenIndexAndCloses()
+        {
+            var form = Open(2);
+            Find<ComboBox>(form, "cbx_Resolution").SelectedIndex = 7;
+            Find<Button>(form, "btn_Save").PerformClick();
+            var bytes = File.ReadAllBytes(Option);
+            Assert.Equal(new byte[] { 7, 0, 0, 0 }, bytes.Skip(0x0E).Take(4));
+            Assert.Equal(0xAD, bytes[0x0D]);
+            Assert.Equal(0xB2, bytes[0x12]);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void CancelClosesAndLeavesTheFile()
+        {
+            var form = Open(4);
+            var before = File.ReadAllBytes(Option);
+            Find<ComboBox>(form, "cbx_Resolution").SelectedIndex = 9;
+            Find<Button>(form, "btn_Cancel").PerformClick();
+            Assert.Equal(before, File.ReadAllBytes(Option));
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void SliderShowsItsValueAsPercent()
+        {
+            using (var form = Open(0))
+            {
+                Find<TrackBar>(form, "trackBar_giamcpu").Value = 3;
+                Assert.Equal("30%", Find<Label>(form, "tilegiamlag").Text);
+            }
+        }
+
+        [Fact]
+        public void SaveAndCancelTurnYellowWhileHovered()
+        {
+            using (var form = Open(0))
+            {
+                foreach (var name in new[] { "btn_Save", "btn_Cancel" })
+                {
+                    var button = Find<Button>(form, name);
+                    Raise(button, "OnMouseHover", EventArgs.Empty);
+                    Assert.Equal(Color.Yellow, button.ForeColor);
+                    Raise(button, "OnMouseLeave", EventArgs.Empty);
+                    Assert.Equal(SystemColors.AppWorkspace, button.ForeColor);
+                }
+            }
+        }
+
+        [Fact]
+        public void StartRunsTheHelperWithTheChosenCut()
+        {
+            KillHelpers();
+            var log = Path.Combine(Client, "Yulgang_LowCPU.log");
+            File.Delete(log);
+            try
+            {
+                using (var form = Open(0))
+                using (var closer = new Timer { Interval = 500 })
+                {
+                    var shown = false;
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                        {
+                            shown = true;
+                            other.Close();
+                        }
+                    };
+                    closer.Start();
+                    Find<TrackBar>(form, "trackBar_giamcpu").Value = 7;
+                    Find<Button>(form, "btn_Start").PerformClick();
+                    Assert.True(shown);
+                    Assert.Single(Process.GetProcessesByName("Yulgang_LowCPU"));
+                    Assert.Equal("-J -m " + Client + "\\YGOnline.exe 70;100", File.ReadAllText(log).Trim());
+                    Assert.False(Find<Button>(form, "btn_Start").Enabled);
+                    Assert.False(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
+                    Assert.True(Find<Button>(form, "btn_Stop").Enabled);
+                }
+            }
+            finally
+            {
+                KillHelpers();
+            }
+        }
+
+        [Fact]
+        public void StopEndsARunningHelper()
+        {
+            KillHelpers();
+            Process.Start(new ProcessStartInfo(Path.Combine(Client, "Yulgang_LowCPU.exe")) { WorkingDirectory = Client, UseShellExecute = false });
+            try
+            {
+                using (var form = Open(0))
+                {
+                    Assert.False(Find<Button>(form, "btn_Start").Enabled);
+                    Assert.False(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
+                    Find<Button>(form, "btn_Stop").PerformClick();
+                    Assert.Empty(Process.GetProcessesByName("Yulgang_LowCPU"));
+                    Assert.True(Find<Button>(form, "btn_Start").Enabled);
+                    Assert.True(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
+                    Assert.False(Find<Button>(form, "btn_Stop").Enabled);
+                }
+            }
+            finally
+            {
+                KillHelpers();
+            }
+        }
+
+        [Fact]
+        public void LeftMouseDownAsksToDragTheWindow()
+        {
+            using (var form = Open(0))
+            {
+                Raise(form, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            }
+        }
+    }
+}
