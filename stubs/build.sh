@@ -7,4 +7,4 @@ out=${1:?usage: build.sh FOLDER}
 mkdir -p "$out/Client"
 gcc -shared -fPIC -o "$out/User32.dll" "$here/User32.c"
 gcc -o "$out/Client/Yulgang_LowCPU.exe" "$here/Yulgang_LowCPU.c"
-cp -n "$here/Client/YBopt.cfg" "$out/Client/YBopt.cfg"
+[ -e "$out/Client/YBopt.cfg" ] || cp "$here/Client/YBopt.cfg" "$out/Client/YBopt.cfg"
