@@ -59,6 +59,13 @@ namespace YulgangLogin.Tests
                 .Invoke(control, new object[] { e });
         }
 
+        static void AssertHelperRunning(Form form, bool running)
+        {
+            Assert.Equal(!running, Find<Button>(form, "btn_Start").Enabled);
+            Assert.Equal(!running, Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
+            Assert.Equal(running, Find<Button>(form, "btn_Stop").Enabled);
+        }
+
         static void KillHelpers()
         {
             foreach (var p in Process.GetProcessesByName("Yulgang_LowCPU"))
@@ -81,9 +88,7 @@ namespace YulgangLogin.Tests
                     var resolution = Find<ComboBox>(form, "cbx_Resolution");
                     Assert.Equal(12, resolution.Items.Count);
                     Assert.Equal(index, resolution.SelectedIndex);
-                    Assert.True(Find<Button>(form, "btn_Start").Enabled);
-                    Assert.True(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
-                    Assert.False(Find<Button>(form, "btn_Stop").Enabled);
+                    AssertHelperRunning(form, false);
                 }
             }
         }
@@ -171,9 +176,7 @@ namespace YulgangLogin.Tests
                     Assert.True(shown);
                     Assert.Single(Process.GetProcessesByName("Yulgang_LowCPU"));
                     Assert.Equal("-J -m " + Client + "\\YGOnline.exe 70;100", File.ReadAllText(log).Trim());
-                    Assert.False(Find<Button>(form, "btn_Start").Enabled);
-                    Assert.False(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
-                    Assert.True(Find<Button>(form, "btn_Stop").Enabled);
+                    AssertHelperRunning(form, true);
                 }
             }
             finally
@@ -191,13 +194,10 @@ namespace YulgangLogin.Tests
             {
                 using (var form = Open(0))
                 {
-                    Assert.False(Find<Button>(form, "btn_Start").Enabled);
-                    Assert.False(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
+                    AssertHelperRunning(form, true);
                     Find<Button>(form, "btn_Stop").PerformClick();
                     Assert.Empty(Process.GetProcessesByName("Yulgang_LowCPU"));
-                    Assert.True(Find<Button>(form, "btn_Start").Enabled);
-                    Assert.True(Find<TrackBar>(form, "trackBar_giamcpu").Enabled);
-                    Assert.False(Find<Button>(form, "btn_Stop").Enabled);
+                    AssertHelperRunning(form, false);
                 }
             }
             finally
