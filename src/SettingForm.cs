@@ -93,9 +93,8 @@ namespace YulgangLogin
         {
             BinaryWriter bw = new BinaryWriter(File.Open(Directory.GetCurrentDirectory() + "\\YBopt.cfg", FileMode.Open));
             bw.BaseStream.Seek(0x0E, SeekOrigin.Begin);
-            // Write(int) emits four little-endian bytes, so offsets 0x0E–0x11 are overwritten. The
-            // index sits in the low byte that the constructor reads back.
-            bw.Write(cbx_Resolution.SelectedIndex);
+            // Only the byte at 0x0E, the one the constructor reads back, is written.
+            bw.Write((byte)cbx_Resolution.SelectedIndex);
             bw.Close();
             this.Close();
         }

@@ -104,12 +104,11 @@ namespace YulgangLogin.Tests
         public void SaveWritesTheChosenIndexAndCloses()
         {
             var form = Open(2);
+            var expected = File.ReadAllBytes(Option);
             Find<ComboBox>(form, "cbx_Resolution").SelectedIndex = 7;
             Find<Button>(form, "btn_Save").PerformClick();
-            var bytes = File.ReadAllBytes(Option);
-            Assert.Equal(new byte[] { 7, 0, 0, 0 }, bytes.Skip(0x0E).Take(4));
-            Assert.Equal(0xAD, bytes[0x0D]);
-            Assert.Equal(0xB2, bytes[0x12]);
+            expected[0x0E] = 7;
+            Assert.Equal(expected, File.ReadAllBytes(Option));
             Assert.True(form.IsDisposed);
         }
 
