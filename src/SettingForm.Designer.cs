@@ -118,7 +118,7 @@ namespace YulgangLogin
             this.trackBar_giamcpu.Minimum = 1;
             this.trackBar_giamcpu.Name = "trackBar_giamcpu";
             this.trackBar_giamcpu.Value = 5;
-            this.trackBar_giamcpu.ValueChanged += new System.EventHandler(this.trackBar1_ValueChanged);
+            this.trackBar_giamcpu.ValueChanged += new System.EventHandler(this.trackBar_giamcpu_ValueChanged);
             // 
             // btn_Save
             // 

@@ -45,7 +45,7 @@ namespace YulgangLogin
             cbx_Resolution.DropDownStyle = ComboBoxStyle.DropDownList;
 
         }
-        private void trackBar1_ValueChanged(object sender, EventArgs e)
+        private void trackBar_giamcpu_ValueChanged(object sender, EventArgs e)
         {
             // Appending "0" shows the same figure passed at start, so 5 is shown as "50%".
             tilegiamlag.Text = trackBar_giamcpu.Value.ToString() + "0%";
